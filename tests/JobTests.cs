@@ -70,7 +70,6 @@ namespace AsignDInput.Tests {
 				Host.WhenDialogOpens(dialog => {
 					dialog.ActiveControl.Text = Path.Combine(dir, "other.ini");
 					((Button)dialog.AcceptButton).PerformClick();
-					return true;
 				});
 				app.Click("btnPathDlg_Click");
 
@@ -111,7 +110,6 @@ namespace AsignDInput.Tests {
 					shownB = dialog.Controls["cbBtnB"].Text;
 					dialog.Controls["cbBtnX"].Text = "3";
 					((Button)dialog.Controls["button2"]).PerformClick();
-					return true;
 				});
 				app.List.Items[1].Selected = true;
 				app.Click("btnEdit_Click");

@@ -48,13 +48,14 @@ namespace AsignDInput.Tests {
 			return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
 		}
 
-		/// <summary>Closes whatever modal window opens next, after handing it to look.</summary>
-		public static void WhenDialogOpens(Func<Form, bool> look) {
+		/// <summary>Hands the next modal window that opens to use, which closes it.</summary>
+		public static void WhenDialogOpens(Action<Form> use) {
 			Timer t = new Timer { Interval = 50 };
 			t.Tick += (s, e) => {
 				Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-				if (dialog != null && look(dialog)) {
+				if (dialog != null) {
 					t.Stop();
+					use(dialog);
 				}
 			};
 			t.Start();
