@@ -22,6 +22,10 @@ public class DeviceInfo {
 
 	//リストビューの行番号
 	public int		index		{ get; set; }
+
+	public DeviceInfo Clone() {
+		return (DeviceInfo)MemberwiseClone();
+	}
 }
 
 }

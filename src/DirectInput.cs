@@ -46,6 +46,7 @@ namespace AsignDInput {
 			// would otherwise conflict on reacquire.
 			for(int i = 0; i < listDevice.Count; i++) {
 				listDevice[i].device.Unacquire();
+				listDevice[i].device.Dispose();
 			}
 			listDevice.Clear();
 
@@ -103,8 +104,12 @@ namespace AsignDInput {
 					}
 				} catch (Exception) {
 					// Polling fails after the device is lost, so it is reacquired and read again
-					// on the next call.
-					dev.Acquire();
+					// on the next call; a removed device fails that too and is left to IsExistDevice.
+					try {
+						dev.Acquire();
+					} catch (Exception) {
+						continue;	//例外スルー
+					}
 				}
 			}
 			return true;
@@ -120,9 +125,10 @@ namespace AsignDInput {
 		public bool IsExistDevice(Guid targetGuid) {
 			foreach (DeviceInstance di in GetEnumConroller()) {
 				try {
-					Device dev = new Device(di.InstanceGuid);
-					if (dev.DeviceInformation.ProductGuid == targetGuid) {
-						return true;
+					using (Device dev = new Device(di.InstanceGuid)) {
+						if (dev.DeviceInformation.ProductGuid == targetGuid) {
+							return true;
+						}
 					}
 				} catch (Exception) {
 					continue;	//例外スルー

@@ -108,9 +108,10 @@ public partial class MainForm : Form {
 
 	/// <summary>
 	/// Inverse of ConvJoystickNone2Empty: empty assignments show as DeviceNon in the edit form.
+	/// Works on a copy, so a cancelled edit leaves the list entry as it was.
 	/// </summary>
 	private DeviceInfo ConvJoystickEmpty2None(DeviceInfo info) {
-		DeviceInfo ret			= info;
+		DeviceInfo ret			= info.Clone();
 		ret.KeyA				= (ret.KeyA == String.Empty ?		Define.DeviceNon : ret.KeyA);
 		ret.KeyB				= (ret.KeyB == String.Empty ?		Define.DeviceNon : ret.KeyB);
 		ret.KeyX				= (ret.KeyX == String.Empty ?		Define.DeviceNon : ret.KeyX);

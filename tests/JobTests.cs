@@ -104,6 +104,11 @@ namespace AsignDInput.Tests {
 		[Fact]
 		public void Edit_HandsTheSelectedControllerToTheDialogAndKeepsNoneAsEmpty() {
 			using (App app = StartWith(Host.Ini("1.00", 2, 1), "1")) {
+				app.List.Items[1].Selected = true;
+				Host.WhenDialogOpens(dialog => ((Button)dialog.Controls["btnCancel"]).PerformClick());
+				app.Click("btnEdit_Click");
+				Assert.Equal("", MainForm.ListJoystick[1].KeyB);
+
 				string title = null, shownB = null;
 				Host.WhenDialogOpens(dialog => {
 					title = dialog.Text;
@@ -111,7 +116,6 @@ namespace AsignDInput.Tests {
 					dialog.Controls["cbBtnX"].Text = "3";
 					((Button)dialog.Controls["button2"]).PerformClick();
 				});
-				app.List.Items[1].Selected = true;
 				app.Click("btnEdit_Click");
 
 				Assert.Equal("Pad 1", title);
@@ -158,11 +162,21 @@ namespace AsignDInput.Tests {
 		}
 
 		[Fact]
-		public void AssignButtons_CancelHandsBackNothing() {
+		public void AssignButtons_CancelOrUnplugHandsBackNothing() {
 			Host.Attach("1");
 			UsingDialog(new AsignForm(new DeviceInfo { Guid = Host.Product(1) }), form => {
 				Host.Call(form, "btnCancel_Click", null, EventArgs.Empty);
 				Assert.Null(form.devInfo);
+			});
+
+			UsingDialog(new AsignForm(new DeviceInfo { Guid = Host.Product(1) }), form => {
+				string caption = null;
+				Host.WhenDialogOpens(box => { caption = box.Text; box.Close(); });
+				Host.Attach();
+				form.timerCallBack(null, EventArgs.Empty);
+				Assert.Equal("Error", caption);
+				Assert.Null(form.devInfo);
+				Assert.True(form.IsDisposed);
 			});
 		}
 

@@ -1,7 +1,8 @@
 // Stand-in for Managed DirectX's DirectInput (Microsoft.DirectX.DirectInput), which is Windows-only:
 // only the members that AsignDInput calls. Game controllers are a device and are not emulated;
 // the attached ones and their pressed buttons are read from the text file named by the
-// environment variable DINPUT_STUB_DEVICES, afresh on each enumeration and each Poll.
+// environment variable DINPUT_STUB_DEVICES, afresh on each enumeration, Acquire and Poll; a
+// controller whose line has gone is lost, and Acquire and Poll on it throw.
 // One controller a line, '#' starting a comment:
 //     instance-guid product-guid button-count pressed name...
 // where pressed is a comma-separated list of zero-based button numbers, or '-' for none.
@@ -71,18 +72,15 @@ namespace Microsoft.DirectX.DirectInput {
 		}
 	}
 
-	public class Device {
+	public class Device : IDisposable {
 		private byte[] buttons;
 
 		/// <summary>Opens an attached controller; throws when the file does not list it.</summary>
 		public Device(Guid instanceGuid) {
-			DeviceInstance? found = Find(instanceGuid);
-			if (found == null) {
-				throw new InvalidOperationException("Device is not attached: " + instanceGuid);
-			}
-			DeviceInformation = found.Value;
-			Caps = new DeviceCaps { NumberButtons = found.Value.NumberButtons };
-			buttons = new byte[found.Value.NumberButtons];
+			DeviceInstance found = Attached(instanceGuid);
+			DeviceInformation = found;
+			Caps = new DeviceCaps { NumberButtons = found.NumberButtons };
+			buttons = new byte[found.NumberButtons];
 		}
 
 		public DeviceInstance DeviceInformation { get; private set; }
@@ -91,28 +89,27 @@ namespace Microsoft.DirectX.DirectInput {
 
 		public void SetCooperativeLevel(IntPtr hwnd, CooperativeLevelFlags flags) { }
 		public void SetDataFormat(DeviceDataFormat format) { }
-		public void Acquire() { }
+		/// <summary>Throws, as for a lost device, once the file no longer lists the controller.</summary>
+		public void Acquire() { Attached(DeviceInformation.InstanceGuid); }
 		public void Unacquire() { }
+		public void Dispose() { }
 
-		/// <summary>Reads the pressed buttons again; a controller whose line has gone has none.</summary>
+		/// <summary>Reads the pressed buttons again; throws, as for a lost device, once its line has gone.</summary>
 		public void Poll() {
-			DeviceInstance? now = Find(DeviceInformation.InstanceGuid);
+			DeviceInstance now = Attached(DeviceInformation.InstanceGuid);
 			buttons = new byte[Caps.NumberButtons];
-			if (now == null) {
-				return;
-			}
-			foreach (int b in now.Value.Pressed.Where(b => b >= 0 && b < buttons.Length)) {
+			foreach (int b in now.Pressed.Where(b => b >= 0 && b < buttons.Length)) {
 				buttons[b] = 128;
 			}
 		}
 
-		private static DeviceInstance? Find(Guid instanceGuid) {
+		private static DeviceInstance Attached(Guid instanceGuid) {
 			foreach (DeviceInstance di in Manager.ReadDevices()) {
 				if (di.InstanceGuid == instanceGuid) {
 					return di;
 				}
 			}
-			return null;
+			throw new InvalidOperationException("Device is not attached: " + instanceGuid);
 		}
 	}
 }
