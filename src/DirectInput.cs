@@ -36,7 +36,7 @@ namespace AsignDInput {
 		}
 
 		//コントローラ列挙
-		public DeviceList GetEnumConroller() {
+		public DeviceList GetEnumController() {
 			return (Manager.GetDevices(DeviceClass.GameControl, EnumDevicesFlags.AttachedOnly));
 		}
 
@@ -51,7 +51,7 @@ namespace AsignDInput {
 			listDevice.Clear();
 
 
-			DeviceList dl = GetEnumConroller();
+			DeviceList dl = GetEnumController();
 
 			foreach (DeviceInstance di in dl) {
 				try {
@@ -123,7 +123,7 @@ namespace AsignDInput {
 		/// Compares ProductGuid, so two controllers of the same model match each other.
 		/// </summary>
 		public bool IsExistDevice(Guid targetGuid) {
-			foreach (DeviceInstance di in GetEnumConroller()) {
+			foreach (DeviceInstance di in GetEnumController()) {
 				try {
 					using (Device dev = new Device(di.InstanceGuid)) {
 						if (dev.DeviceInformation.ProductGuid == targetGuid) {
