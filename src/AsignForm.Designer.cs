@@ -44,7 +44,7 @@ namespace AsignDInput
             this.lbBack = new System.Windows.Forms.Label();
             this.lbStart = new System.Windows.Forms.Label();
             this.btnCancel = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btnOK = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.pbBtnA)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbBtnB)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbBtnX)).BeginInit();
@@ -307,22 +307,22 @@ namespace AsignDInput
             this.btnCancel.UseVisualStyleBackColor = true;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
-            // button2
+            // btnOK
             // 
-            this.button2.Location = new System.Drawing.Point(275, 245);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(75, 23);
-            this.button2.TabIndex = 12;
-            this.button2.Text = "&OK";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.btnOK.Location = new System.Drawing.Point(275, 245);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new System.Drawing.Size(75, 23);
+            this.btnOK.TabIndex = 12;
+            this.btnOK.Text = "&OK";
+            this.btnOK.UseVisualStyleBackColor = true;
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // AsignForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(362, 309);
-            this.Controls.Add(this.button2);
+            this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.lbStart);
             this.Controls.Add(this.lbBack);
@@ -391,6 +391,6 @@ namespace AsignDInput
         private System.Windows.Forms.Label lbBack;
         private System.Windows.Forms.Label lbStart;
         private System.Windows.Forms.Button btnCancel;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button btnOK;
     }
 }

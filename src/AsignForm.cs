@@ -232,7 +232,7 @@ namespace AsignDInput
         /// <summary>OKボタンクリック</summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void button2_Click(object sender, EventArgs e)
+        private void btnOK_Click(object sender, EventArgs e)
         {
             devInfo.KeyA = cbBtnA.Text;
             devInfo.KeyB = cbBtnB.Text;

@@ -114,7 +114,7 @@ namespace AsignDInput.Tests {
 					title = dialog.Text;
 					shownB = dialog.Controls["cbBtnB"].Text;
 					dialog.Controls["cbBtnX"].Text = "3";
-					((Button)dialog.Controls["button2"]).PerformClick();
+					((Button)dialog.Controls["btnOK"]).PerformClick();
 				});
 				app.Click("btnEdit_Click");
 
@@ -155,7 +155,7 @@ namespace AsignDInput.Tests {
 				Assert.Same(a, form.ActiveControl);
 				Assert.NotEqual(form.Controls["pbBtnA"].BackColor, form.Controls["pbBtnStart"].BackColor);
 
-				Host.Call(form, "button2_Click", null, EventArgs.Empty);
+				Host.Call(form, "btnOK_Click", null, EventArgs.Empty);
 				Assert.Same(info, form.devInfo);
 				Assert.Equal(new[] { "1", "--", "4" }, new[] { info.KeyA, info.KeyB, info.KeyStart });
 			});
