@@ -72,7 +72,7 @@ namespace AsignDInput
         public InifileUtils()
         {
             // BaseDirectory ends with a separator, so the file name is appended directly.
-            filePath = AppDomain.CurrentDomain.BaseDirectory + "dinput.ini";
+            filePath = AppDomain.CurrentDomain.BaseDirectory + Define.iniFilename;
         }
 
         /// <summary>コンストラクタ/指定パス使用</summary>
@@ -135,7 +135,7 @@ namespace AsignDInput
             Byte[] bufSN = new Byte[2048];
 
             // iniファイル内のセクション名を取得する
-            GetPrivateProfileSectionNames(bufSN, 2048, filePath);
+            GetPrivateProfileSectionNames(bufSN, bufSN.Length, filePath);
 
             // 取得済みのセクション名をASCII文字へ変換し、さらに "\0" で分割して配列に格納する
             string getStrSections = Encoding.ASCII.GetString(bufSN);

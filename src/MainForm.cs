@@ -264,7 +264,7 @@ public partial class MainForm : Form {
 
 		//はじめのファイル名を指定する
 		//はじめに「OpenFileDialog」と表示されているときのファイル名を指定する
-		ofd.FileName = @"dinput.ini";
+		ofd.FileName = Define.iniFilename;
 		//はじめに表示されるフォルダを指定する
 		ofd.InitialDirectory = Path.GetDirectoryName(tbFilePath.Text);
 		//[ファイルの種類]に表示される選択肢を指定する
