@@ -127,8 +127,8 @@ public partial class MainForm : Form {
 
 	private void RebuildListJoystick() {
 
-		InifileUtils		InifileUtils = new InifileUtils(tbFilePath.Text);
-		ListJoystick		= InifileUtils.readFile();
+		InifileUtils		inifileUtils = new InifileUtils(tbFilePath.Text);
+		ListJoystick		= inifileUtils.readFile();
 
 		UpdateDevice();
 
@@ -208,8 +208,8 @@ public partial class MainForm : Form {
 
 	//保存ボタン
 	private void btnSave_Click(object sender, EventArgs e) {
-		InifileUtils InifileUtils = new InifileUtils(tbFilePath.Text);
-		InifileUtils.writeFile(ListJoystick);
+		InifileUtils inifileUtils = new InifileUtils(tbFilePath.Text);
+		inifileUtils.writeFile(ListJoystick);
 	}
 
 	//終了ボタン
