@@ -110,9 +110,9 @@ namespace AsignDInput
             }
 
             //初期値の設定
-            cbBtnA.Text     = devInfo.KeyA;
             // Text can only take a value that is already in the list, so the items must be added
             // before these assignments.
+            cbBtnA.Text     = devInfo.KeyA;
             cbBtnB.Text     = devInfo.KeyB;
             cbBtnX.Text     = devInfo.KeyX;
             cbBtnY.Text     = devInfo.KeyY;

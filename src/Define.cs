@@ -13,11 +13,11 @@ public static class Define {
 	public static string iniFilename			= @"dinput.ini";
 
 	//default寄与
-	public static string	DefaultKeyA			= @"0";	//  A
 	/// <summary>
 	/// Each default is a zero-based button number as a string, so A..START take 0..9 in order,
 	/// matching NeedButton = 10.
 	/// </summary>
+	public static string	DefaultKeyA			= @"0";	//  A
 	public static string	DefaultKeyB			= @"1";	//  B
 	public static string	DefaultKeyX			= @"2";	//　X
 	public static string	DefaultKeyY			= @"3";	//　Y
