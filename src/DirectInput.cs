@@ -81,11 +81,10 @@ namespace AsignDInput {
 				Device dev = ds.device;
 				try {
 					dev.Poll();
-					JoystickState CurrentJoystickStatus = dev.CurrentJoystickState;
 
 					//ボタンの状態を更新する
 					int idx = 0;
-					byte[] buttons = CurrentJoystickStatus.GetButtons();
+					byte[] buttons = dev.CurrentJoystickState.GetButtons();
 					foreach (byte i in buttons) {
 						// Edge detection: a held button reports true once, then false until it is
 						// released and pressed again.
